@@ -1,0 +1,9 @@
+namespace PrideRel.Core.Enums {
+    /// <summary>
+    /// Normal is zero, the default value.
+    /// </summary>
+    public enum InventoryState {
+        Normal,
+        Expanded
+    }
+}

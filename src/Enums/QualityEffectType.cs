@@ -1,0 +1,9 @@
+namespace PrideRel.Core.Enums {
+    /// <summary>
+    /// SetToExactly is zero, so it is the default.
+    /// </summary>
+    public enum QualityEffectType {
+        SetToExactly,
+        ChangeBy
+    }
+}

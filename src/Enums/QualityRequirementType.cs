@@ -1,0 +1,12 @@
+namespace PrideRel.Core.Enums
+{
+    /// <summary>
+    /// Min is zero, the default.
+    /// </summary>
+    public enum QualityRequirementType
+    {
+        Min,
+        Max,
+        Difficulty
+    }
+}

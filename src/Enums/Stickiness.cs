@@ -1,0 +1,9 @@
+namespace PrideRel.Core.Enums {
+    /// <summary>
+    /// Discardable is zero, the default.
+    /// </summary>
+    public enum Stickiness {
+        Discardable,
+        Sticky
+    }
+}

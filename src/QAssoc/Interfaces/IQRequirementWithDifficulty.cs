@@ -1,0 +1,10 @@
+namespace PrideRel.Core.QAssoc.Interfaces
+{
+    /// <summary>
+    /// Adds a nullable difficulty level.
+    /// </summary>
+    public interface IQRequirementWithDifficulty : IQRequirement
+    {
+        int? DifficultyLevel { get; set; }
+    }
+}

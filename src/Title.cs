@@ -1,0 +1,9 @@
+namespace PrideRel.Core
+{
+	public class Title : Entity
+	{
+		public Title()
+		{
+		}
+	}
+}
