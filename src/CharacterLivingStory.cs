@@ -1,5 +1,4 @@
 using System;
-using PrideRel.Core.Exceptions;
 using PrideRel.Core.Provider;
 using PrideRel.Core.Result;
 using PrideRel.Core.Interfaces;

@@ -86,10 +86,11 @@ namespace PrideRel.Core
         }
 
         public virtual int GetEffectiveQualityLevel(Quality q) { return QualitiesPossessedList.GetEffectiveQualityLevel(q, null); }
+        public virtual int GetEffectiveQualityLevel(int qualityId) { return QualitiesPossessedList.GetEffectiveQualityLevel(qualityId, this); }
         public virtual int GetQualityXP(Quality q) { return QualitiesPossessedList.GetQualityXP(q); }
-        public virtual bool HasQualityAtLevelOrHigher(Quality q, int level) { return QualitiesPossessedList.HasEffectiveQualityAtLevelOrHigher(q,level); }
-        public virtual bool HasQualityAtLevelOrLower(Quality q, int level) { return QualitiesPossessedList.HasEffectiveQualityAtLevelOrLower(q,level); }
-        public virtual bool HasQualityAtExactLevel(Quality q, int level) { return QualitiesPossessedList.HasEffectiveQualityAtExactLevel(q,level); }
+        public virtual bool HasQualityAtLevelOrHigher(Quality q, int level) { return QualitiesPossessedList.HasEffectiveQualityAtLevelOrHigher(q,level,this); }
+        public virtual bool HasQualityAtLevelOrLower(Quality q, int level) { return QualitiesPossessedList.HasEffectiveQualityAtLevelOrLower(q,level,this); }
+        public virtual bool HasQualityAtExactLevel(Quality q, int level) { return QualitiesPossessedList.HasEffectiveQualityAtExactLevel(q,level,this); }
         
         /// <summary>
         /// Both acquire paths tag the possession as Instance-owned, matching PossessorType.

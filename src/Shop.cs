@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections;
 using PrideRel.Core.QAssoc;
-using PrideRel.Core.Repositories;
 
 namespace PrideRel.Core
 {

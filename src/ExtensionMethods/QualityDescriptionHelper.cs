@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using PrideRel.Core.QualitySystem.Qualities;
 
 namespace PrideRel.Core.ExtensionMethods
 {

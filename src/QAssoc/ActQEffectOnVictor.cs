@@ -6,7 +6,7 @@ namespace PrideRel.Core.QAssoc
     /// <summary>
     /// The base implementation of a QEffect
     /// </summary>
-    public class ActQEffectOnVictor : BaseQEffect, IQEffectWithMirroring
+    public class ActQEffectOnVictor : BaseQEffect, IQEffectWithMirroring, IQEffectWithRelationship
     {
         /// <summary>
         /// Whether to effect be applied to the victor (false) or the initiator (true)

@@ -6,7 +6,6 @@ using PrideRel.Core.Interfaces;
 using PrideRel.Core.QAssoc;
 using PrideRel.Core.QAssoc.Interfaces;
 using PrideRel.Core.Result;
-using PrideRel.Core.QAssoc.TierManagement;
 using PrideRel.Core.ExtensionMethods;
 
 namespace PrideRel.Core.QAssocExtensions

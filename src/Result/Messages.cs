@@ -1,5 +1,4 @@
 using PrideRel.Core.Help;
-using PrideRel.Core.QualitySystem.Qualities;
 
 namespace PrideRel.Core.Result
 {

@@ -1,5 +1,4 @@
 using System;
-using PrideRel.Core.Fiction;
 using PrideRel.Core.GameEntities.Geography;
 
 namespace PrideRel.Core.GameEntities.Geography

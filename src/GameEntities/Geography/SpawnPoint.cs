@@ -1,0 +1,6 @@
+namespace PrideRel.Core.GameEntities.Geography
+{
+    public class SpawnPoint
+    {
+    }
+}

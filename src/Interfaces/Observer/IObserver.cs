@@ -1,0 +1,9 @@
+namespace PrideRel.Core.Interfaces.Observer
+{
+    /// <summary>
+    /// The base of every observer that an IObservable accepts.
+    /// </summary>
+    public interface IObserver
+    {
+    }
+}

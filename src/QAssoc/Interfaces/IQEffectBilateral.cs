@@ -1,0 +1,9 @@
+namespace PrideRel.Core.QAssoc.Interfaces
+{
+    /// <summary>
+    /// An effect of an act between two characters.
+    /// </summary>
+    public interface IQEffectBilateral : IQEffect
+    {
+    }
+}
