@@ -38,9 +38,9 @@ namespace PrideRel.Core.QAssocExtensions
             if (qa != null)
             {
                 int levelBefore = qa.Level;
-                // A cap blocks every change once reached, decreases included, and only a cap
-                // message comes back.
-                if (q.Cap != null && qa.Level >= q.Cap)
+                // A cap blocks only increases once reached, as in EnactQEffect, and then only a
+                // cap message comes back.
+                if (byQuantity > 0 && q.Cap != null && qa.Level >= q.Cap)
                 {
                     message = new QualityCapMessage(q, q.Cap.Value);
                 }
@@ -315,7 +315,7 @@ namespace PrideRel.Core.QAssocExtensions
                 else if (change >= 0)
                 {
                     //This addition won't save, won't bother
-                    list.AddQuality(qEffect.AssociatedQuality, 0);
+                    matchingQa = list.AddQuality(qEffect.AssociatedQuality, 0);
 
                     message = list.ModifyQualityPossessed(qEffect.AssociatedQuality, change);
                     

@@ -26,8 +26,9 @@ namespace PrideRel.Core.Utility
 
         public static string CorrectIndefiniteArticleFor(this string s)
         {
-            // Checks only lowercase vowel starts, so "Apple" gets "a"; a null string throws.
-            if(s.StartsWith("a") || s.StartsWith("e") || s.StartsWith("i") || s.StartsWith("o") || s.StartsWith("u"))
+            // Checks vowel starts in either case, so "Apple" gets "an"; a null string throws.
+            string lower = s.ToLowerInvariant();
+            if(lower.StartsWith("a") || lower.StartsWith("e") || lower.StartsWith("i") || lower.StartsWith("o") || lower.StartsWith("u"))
                 return "an";
             return "a";
         }

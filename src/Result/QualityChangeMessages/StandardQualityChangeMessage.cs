@@ -45,9 +45,8 @@ namespace PrideRel.Core.Result.QualityChangeMessages {
 					_shareMessage = "I now have " + q.QualityLevelDescription(change) + " x " + q.Name + " ";
 
 				}
-				// A zero change only reaches here when levelBefore is 0 (a negative change there
-				// is clamped to 0), and it prints as "-0".
-				combatColorString = change > 0 ? "+" + change : "-" + -change;
+				// Every change reaches here, and a zero change prints as "+0".
+				combatColorString = change >= 0 ? "+" + change : "-" + -change;
 				CombatMessage = string.Format("{0} {1} (now {2})", q.Name, combatColorString, q.QualityLevelDescription(levelAfter));
 				if (q.AllowedOn == Core.Enums.QualityAllowedOn.User)
 					Message += "[This is a metaquality! It will appear on your user profile, and may unlock new starting options in other worlds.]";
