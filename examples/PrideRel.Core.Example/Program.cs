@@ -40,8 +40,9 @@ namespace PrideRel.Core.Example
             var arbiter = new ChallengeArbiter();
             Console.WriteLine("Target number: " + arbiter.GetTargetNumberForDifficultyAndQuality(watchful, ann, 5));
             bool success = arbiter.ChallengeIsSuccessful(watchful, ann, 5);
+            int level = ann.GetEffectiveQualityLevel(watchful);
             var challenge = new CoreResultInfo(success);
-            challenge.AddMessage(success ? (ICoreMessage)new DifficultyRollSuccessMessage(watchful, ann.GetEffectiveQualityLevel(watchful), 5, ann) : new DifficultyRollFailureMessage(watchful, ann.GetEffectiveQualityLevel(watchful), 5, ann));
+            challenge.AddMessage(success ? (ICoreMessage)new DifficultyRollSuccessMessage(watchful, level, 5, ann) : new DifficultyRollFailureMessage(watchful, level, 5, ann));
             var possession = ann.QualitiesPossessedList.Single(x => x.AssociatedQuality == watchful);
             new DifficultyRewardStrategy().ApplyAppropriateReward(ann, possession, 5, success, challenge);
             Print(challenge);
