@@ -20,12 +20,12 @@ namespace PrideRel.Core.QAssocExtensions
             // Mirroring is defined only for relative changes; set-to-exactly effects are ignored
             // entirely.
             if (mirroredQEffect.SetToExactly.HasValue) return; // this is not valid for effects of class SetToExactly
-            // Caps the transfer at what the secondary currently has; e.g. Level 5 against a
-            // secondary level of 3 moves only 3.
-            var secondaryChange = Math.Min(mirroredQEffect.Level, secondary.GetEffectiveQualityLevel(mirroredQEffect.AssociatedQuality)); //you can't take from secondary if they don't have the quality
-            // Negative or zero transfers stop here, so this path only ever moves positive amounts
-            // from secondary to primary.
-            if (secondaryChange <=0) return; //if we're taking, we can't reduce their value below 0
+            // A mirrored transfer is capped at what the secondary currently has; e.g. Level 5
+            // against a secondary level of 3 moves only 3. Without mirroring the full Level applies.
+            var secondaryChange = mirroredQEffect.Mirroring ? Math.Min(mirroredQEffect.Level, secondary.GetEffectiveQualityLevel(mirroredQEffect.AssociatedQuality)) : mirroredQEffect.Level; //you can't take from secondary if they don't have the quality
+            // Negative or zero mirrored transfers stop here, so mirroring only ever moves positive
+            // amounts from secondary to primary.
+            if (mirroredQEffect.Mirroring && secondaryChange <=0) return; //if we're taking, we can't reduce their value below 0
             var primaryChange = new BaseQEffect() { AssociatedQuality = mirroredQEffect.AssociatedQuality, Level = secondaryChange, OnlyIfAtLeast = mirroredQEffect.OnlyIfAtLeast, OnlyIfNoMoreThan = mirroredQEffect.OnlyIfNoMoreThan };
 
             var secondaryCheckResult = new CoreResultInfo();
@@ -39,9 +39,8 @@ namespace PrideRel.Core.QAssocExtensions
 
             if (mirroredQEffect.Mirroring)
             {
-                // Subtracts the full requested Level, not the capped amount given to the primary,
-                // so the two sides can differ.
-                var secondaryMirroringQEffect = new BaseQEffect() { AssociatedQuality = mirroredQEffect.AssociatedQuality, Level = -mirroredQEffect.Level, OnlyIfAtLeast = mirroredQEffect.OnlyIfAtLeast, OnlyIfNoMoreThan = mirroredQEffect.OnlyIfNoMoreThan };
+                // Subtracts the capped amount given to the primary, so the two sides match.
+                var secondaryMirroringQEffect = new BaseQEffect() { AssociatedQuality = mirroredQEffect.AssociatedQuality, Level = -secondaryChange, OnlyIfAtLeast = mirroredQEffect.OnlyIfAtLeast, OnlyIfNoMoreThan = mirroredQEffect.OnlyIfNoMoreThan };
                 result.AddSecondaryMessage(secondary.EnactQEffect(secondaryMirroringQEffect));
             }
         }

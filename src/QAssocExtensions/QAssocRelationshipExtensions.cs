@@ -35,7 +35,7 @@ namespace PrideRel.Core.QAssocExtensions
                 throw new Exception("quality " + qEffect.AssociatedQuality.Name + " is not relationship capable");
 
             // Null when the quality isn't held; each branch below checks HasQualityAtAll before
-            // dereferencing it.
+            // dereferencing it, and an effect that adds nothing then changes nothing.
             var matchingQPossession = (IQPossessionWithRelationship)list.FirstOrDefault(qa => qa.AssociatedQuality == qEffect.AssociatedQuality);
             Relationship relevantRelationship = null;
 
@@ -142,10 +142,10 @@ namespace PrideRel.Core.QAssocExtensions
                                 relevantRelationship.Level = localRelationship;
                             }
                         }
-                        else
+                        else if (qEffect.Level >= 0)
                         {
-                            // A new relationship takes the raw effect level, so a negative effect
-                            // on an object with no existing relationship adds a negative entry.
+                            // A new relationship takes the effect level; a negative effect on an
+                            // object with no existing relationship adds nothing.
                             relevantRelationship = new Relationship()
                             {
                                 AssociatedQuality = qEffect.AssociatedQuality,
@@ -172,6 +172,7 @@ namespace PrideRel.Core.QAssocExtensions
 
             }
 
+            if (matchingQPossession == null) return null;
             // The possession level is re-derived as the highest relationship level, e.g. levels 2
             // and 5 give 5, or 0 when none remain. This replaces any level set in the no-object
             // branch.

@@ -1,3 +1,4 @@
+using System;
 using System.Text.RegularExpressions;
 
 namespace PrideRel.Core.Utility
@@ -18,9 +19,10 @@ namespace PrideRel.Core.Utility
                 return string.Empty;
             if (s.Length <= end)
                 return s;
-            // Cuts to end-3 characters so the "..." suffix keeps the result at end characters when
-            // start is 0, e.g. end 10 gives 7 chars plus "...".
-            s = s.Substring(start, end-3) + "...";
+            // Cuts to end-3 characters, or to the string's end if that comes first, so the "..."
+            // suffix keeps the result at end characters when start is 0, e.g. end 10 gives 7 chars
+            // plus "...".
+            s = s.Substring(start, Math.Min(end-3, s.Length-start)) + "...";
             return s;
         }
 

@@ -63,17 +63,41 @@ namespace PrideRel.Core.Tests
             result = new List<ActQEffectOnVictor> { take }.EnactBilateralQEffects(ann, bob);
             Assert.False(result.Success);
             Assert.Equal("Jade did not change: it changes only at 2 or less, and is 3.", result.Messages.Single().Message);
+
+            var rank = new Quality { Name = "Rank", UsePyramidNumbers = true };
+            bob.EnactQEffect(new EventQEffect { AssociatedQuality = rank, SetToExactly = 2 });
+            new List<ActQEffectOnVictor> { new ActQEffectOnVictor { AssociatedQuality = rank, Level = 5, Mirroring = true } }.EnactBilateralQEffects(ann, bob);
+            Assert.Equal(1, bob.GetEffectiveQualityLevel(rank));
+        }
+
+        [Fact]
+        public void MirrorQualityEffectWithMirroringOffChangesThePrimaryAlone()
+        {
+            var result = new CoreResultInfo(false);
+            new ActQEffectOnVictor { AssociatedQuality = scars, Level = 3 }.MirrorQualityEffect(ann, bob, ref result);
+            new ActQEffectOnVictor { AssociatedQuality = scars, Level = -1 }.MirrorQualityEffect(ann, bob, ref result);
+
+            Assert.True(result.Success);
+            Assert.Equal(2, ann.GetEffectiveQualityLevel(scars));
+            Assert.Empty(result.SecondaryMessages);
         }
 
         [Fact]
         public void RelationshipsAreAddedRaisedZeroedAndRemoved()
         {
+            Assert.Null(ann.EnactRelationshipQEffect(new ActQEffectOnVictor { AssociatedQuality = affection, Level = -1 }, null));
+            Assert.Null(ann.EnactRelationshipQEffect(new ActQEffectOnVictor { AssociatedQuality = affection, SetToExactly = 0 }, bob));
+            Assert.Null(ann.EnactRelationshipQEffect(new ActQEffectOnVictor { AssociatedQuality = affection, Level = -1 }, bob));
+            Assert.Empty(ann.QualitiesPossessedList);
+
             var message = ann.EnactRelationshipQEffect(new ActQEffectOnVictor { AssociatedQuality = affection, Level = 2 }, bob);
             Assert.Equal("Affection Bob (2)", message.Message);
             ann.EnactRelationshipQEffect(new ActQEffectOnVictor { AssociatedQuality = affection, Level = 3 }, bob);
             ann.EnactRelationshipQEffect(new ActQEffectOnVictor { AssociatedQuality = affection, Level = 1 }, cat);
             Assert.Equal(5, Relationship(ann, bob));
             Assert.Equal(5, ann.GetEffectiveQualityLevel(affection));
+            ann.EnactRelationshipQEffect(new ActQEffectOnVictor { AssociatedQuality = affection, Level = -2 }, new Character { Name = "Dan" });
+            Assert.Equal(2, ann.QualitiesPossessedList.Single().Relationships.Count);
 
             ann.EnactRelationshipQEffect(new ActQEffectOnVictor { AssociatedQuality = affection, SetToExactly = 0 }, bob);
             Assert.Equal(0, Relationship(ann, bob));

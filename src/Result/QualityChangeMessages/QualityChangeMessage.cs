@@ -138,8 +138,8 @@ namespace PrideRel.Core.Result.QualityChangeMessages
                         var costPerviousLevel = new XPChangeStrategy().GetCostForIncreaseFromTo(levelBefore , levelAfterChange, q.PyramidNumberIncreaseLimit);
 					
 						// On a level change the bar is drawn ending full, at costPerviousLevel of
-						// costPerviousLevel.
-						_visualization = progressVisualisation(levelAfterChange - XPChange, costPerviousLevel, costPerviousLevel, levelBefore,  levelAfterChange);
+						// costPerviousLevel, and starting XPChange below that.
+						_visualization = progressVisualisation(costPerviousLevel - XPChange, costPerviousLevel, costPerviousLevel, levelBefore,  levelAfterChange);
 					}
 				}
 				if (q.AllowedOn == QualityAllowedOn.User)
