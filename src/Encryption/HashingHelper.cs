@@ -10,7 +10,7 @@ namespace PrideRel.Core.Encryption
 		/// </summary>
 		public static string Sha256Hex(string toHash)
 		{		
-			var sha = new SHA256Managed();
+			using var sha = new SHA256Managed();
 			byte[] sha256Bytes = Encoding.UTF8.GetBytes(toHash);
 			byte[] cryString = sha.ComputeHash(sha256Bytes);
 			return BytesToHex(cryString);
@@ -26,7 +26,7 @@ namespace PrideRel.Core.Encryption
 		/// 32 random bytes from the OS crypto generator, returned as 64 hex characters.
 		/// </summary>
 		public static string GetRandomSalt() {
-			var rng = new RNGCryptoServiceProvider();
+			using var rng = new RNGCryptoServiceProvider();
 			var buffer = new byte[32];
 			rng.GetBytes(buffer);
 			return BytesToHex(buffer);
