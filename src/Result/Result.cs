@@ -2,60 +2,70 @@ using System;
 
 namespace PrideRel.Core.Result
 {
-    /// <summary>
-    /// Class to handle retuning a Result's Status when making multiple level calls
-    /// Use case:  You call a service that calls another serivce etc...  When you know things will normally return
-    /// and you aren't sure where the error can occur this method allows you to return whatever value you are trying to get
-    /// while also checking the result status
-    ///
-    /// Make sure you reply on implicit conversion of Result to T to avoid crushing other returns
-    /// </summary>
-    /// <typeparam name="T"></typeparam>
     [Serializable]
-    public class Result<T> : Result
+    public class Result
     {
-        private T _content;
+        /// <summary>
+        /// Lets a Result be tested directly as a condition; converting a null Result throws
+        /// NullReferenceException.
+        /// </summary>
+        public static implicit operator bool(Result result)
+        {
+            return result.IsSuccess;
+        }
+        
+        string message;
+
+        public static Result Success()
+        {
+            return Success(null);
+        }
+
+        public static Result Success(string message)
+        {
+            return new Result
+            {
+                Status = ResultStatus.Success,
+                Message = message
+            };
+        }
+
+        public static Result Failure(string message)
+        {
+            return new Result
+            {
+                Status = ResultStatus.Failure,
+                Message = message
+            };
+        }
 
         /// <summary>
-        /// A null Result throws here; a failed Result converts to the default of T, so check Status
-        /// first when failure matters.
+        /// A default-constructed Result counts as success and has a null message.
         /// </summary>
-        public static implicit operator T(Result<T> result)
+        public Result()
         {
-            return result.Content;
+            Status = ResultStatus.Success;
         }
 
-        public T Content
+        public string Message
         {
-            get { return _content; }
-            set { _content = value; }
+            get { return message; }
+            set { message = value; }
         }
 
-        public static Result<T> Success(T content)
+        ResultStatus status;
+        public ResultStatus Status
         {
-            return new Result<T>
-                       {
-                           Status = ResultStatus.Success,
-                           Content = content,
-                       };
+            get { return status; }
+            set { status = value; }
         }
-
-        /// <summary>
-        /// Success without content leaves Content at the default of T.
-        /// </summary>
-        public static Result<T> Success()
+        public bool IsSuccess
         {
-            return new Result<T> { Status = ResultStatus.Success };
+            get
+            {
+                // Any status other than Success, including Failure, reads as false.
+                return (Status == ResultStatus.Success);
+            }
         }
-
-        /// <summary>
-        /// Content stays at the default of T on failure.
-        /// </summary>
-        public static Result<T> Failure(string message)
-        {
-            return new Result<T> { Status = ResultStatus.Failure, Message = message};
-        }
-
-     
     }
 }
