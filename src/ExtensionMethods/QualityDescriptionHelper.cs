@@ -44,7 +44,7 @@ namespace PrideRel.Core.ExtensionMethods
         public static string GetLevelDescriptionText<T>(IEnumerable<T> levelDescriptions) where T : QualityDescription, new()
         {
             // Text containing '~' or '|' is written as is and will split wrongly when read back.
-            return string.Join('~'.ToString(), levelDescriptions.Select(x => x.DescriptionStartsAt + "|" + x.Description).ToArray());
+            return string.Join(QualityDescription.OUTER_LEVEL_DESCRIPTION_SEPARATOR.ToString(), levelDescriptions.Select(x => x.DescriptionStartsAt + QualityDescription.INNER_LEVEL_DESCRIPTION_SEPARATOR.ToString() + x.Description).ToArray());
         }
 
         public static IEnumerable<T> GetLevelDescriptions<T> (string levelDescriptionText) where T : QualityDescription, new()
@@ -53,10 +53,10 @@ namespace PrideRel.Core.ExtensionMethods
             {
                 // Entries without '|' or with a non-numeric level are skipped silently; only the
                 // first two '|' fields are used.
-                string[] levelDescriptionTextSplit = levelDescriptionText.Split('~');
+                string[] levelDescriptionTextSplit = levelDescriptionText.Split(QualityDescription.OUTER_LEVEL_DESCRIPTION_SEPARATOR);
                 var results = from level in levelDescriptionTextSplit
-                              where level.Contains('|')
-                              select level.Split('|');
+                              where level.Contains(QualityDescription.INNER_LEVEL_DESCRIPTION_SEPARATOR)
+                              select level.Split(QualityDescription.INNER_LEVEL_DESCRIPTION_SEPARATOR);
 
                 foreach (var result in results)
                 {
