@@ -11,9 +11,9 @@ namespace PrideRel.Core.Encryption
 		public static string Sha256Hex(string toHash)
 		{		
 			using var sha = new SHA256Managed();
-			byte[] sha256Bytes = Encoding.UTF8.GetBytes(toHash);
-			byte[] cryString = sha.ComputeHash(sha256Bytes);
-			return BytesToHex(cryString);
+			byte[] toHashBytes = Encoding.UTF8.GetBytes(toHash);
+			byte[] hashBytes = sha.ComputeHash(toHashBytes);
+			return BytesToHex(hashBytes);
 		}
 		public static string BytesToHex(byte[] toConvert) {
 			StringBuilder sb = new StringBuilder(toConvert.Length * 2);
