@@ -71,7 +71,7 @@ namespace PrideRel.Core.Arbiters {
 		public int GetTargetNumberForDifficultyAndQualityExpandedRange(int? difficulty, int qualityLevel) {
 			if (!difficulty.HasValue) return 10;
 			// Scales to 1 to 10, with equal level and difficulty giving 5.
-			double result = (double) ((qualityLevel - difficulty.Value) + 10);
+			double result = (qualityLevel - difficulty.Value) + 10;
 			result = result/2.0;
 			result = Math.Ceiling(result);
 			result = Math.Max(1, result);
